@@ -90,11 +90,8 @@ namespace MakeCalendar
             }
             calendarPanel.Width = (w == 0 ? ClientSize.Width : w);
             calendarPanel.Height = (h == 0 ? ClientSize.Height - toolStrip1.Height : h);
-            if (w > 0)
-            {
-                calendarPanel.Top = Math.Max(toolStrip1.Height, (ClientSize.Height - h) / 2);
-                calendarPanel.Left = (ClientSize.Width - w) / 2;
-            }
+            calendarPanel.Top = Math.Max(toolStrip1.Height, (ClientSize.Height - calendarPanel.Height) / 2);
+            calendarPanel.Left = (ClientSize.Width - calendarPanel.Width) / 2;
             calendarPanel.Refresh();
 
         }
