@@ -12,7 +12,7 @@ namespace MakeCalendar
 	public class MyHoliday
 	{
 		public string Text { get; set; }
-		public DateTime Date { get; set; } = DateTime.Today;
+		public DateTime Date { get; set; }
 	}
 
 	/// <summary>

@@ -49,19 +49,18 @@ namespace MakeCalendar
 			// 
 			// text
 			// 
-			this.text.DataPropertyName = "Text";
 			this.text.HeaderText = "אירוע";
 			this.text.Name = "text";
 			this.text.Width = 240;
 			// 
 			// date
 			// 
-			this.date.DataPropertyName = "Date";
 			dataGridViewCellStyle1.Format = "yyyy-MM-dd";
 			this.date.DefaultCellStyle = dataGridViewCellStyle1;
 			this.date.HeaderText = "תאריך";
 			this.date.Name = "date";
 			this.date.ToolTipText = "שנה-חודש-יום";
+			this.date.ValueType = typeof(System.DateTime);
 			// 
 			// okButton
 			// 

@@ -1,29 +1,41 @@
 using System;
-using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace MakeCalendar
 {
 	/// <summary>
-	/// Edits the personal events in a grid: a copy of the list, so that cancel drops the edits.
+	/// Edits the personal events in a grid of their own rows, so that cancel drops the edits.
 	/// </summary>
 	public partial class holidaysForm : Form
 	{
-		BindingList<MyHoliday> holidays = new BindingList<MyHoliday>();
-
 		public holidaysForm()
 		{
 			InitializeComponent();
 			foreach (MyHoliday holiday in MyHolidayList.Holidays)
-				holidays.Add(new MyHoliday { Text = holiday.Text, Date = holiday.Date });
-			holidaysDataGridView.AutoGenerateColumns = false;
-			holidaysDataGridView.DataSource = holidays;
+				holidaysDataGridView.Rows.Add(holiday.Text, holiday.Date);
 		}
 
+		/// <summary>
+		/// Keeps the rows; a date that can't be read is refused and the dialog stays open.
+		/// </summary>
 		private void okButton_Click(object sender, EventArgs e)
 		{
-			MyHolidayList.Holidays = new List<MyHoliday>(holidays);
+			List<MyHoliday> holidays = new List<MyHoliday>();
+			foreach (DataGridViewRow row in holidaysDataGridView.Rows)
+			{
+				if (row.IsNewRow)
+					continue;
+				// Mono's grid keeps the typed text rather than the date that the column parses.
+				DateTime date;
+				if (!DateTime.TryParse(Convert.ToString(row.Cells[1].Value), out date))
+				{
+					MessageBox.Show("הוקלדו נתונים שגויים בטבלה");
+					return;
+				}
+				holidays.Add(new MyHoliday { Text = Convert.ToString(row.Cells[0].Value), Date = date });
+			}
+			MyHolidayList.Holidays = holidays;
 			MyHolidayList.Save();
 			DialogResult = DialogResult.OK;
 			Close();

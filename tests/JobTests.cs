@@ -254,9 +254,7 @@ namespace MakeCalendar.Tests
 				Ui.WithDialogs(() => Ui.Click(form, "toolMyEvent"), dialog =>
 				{
 					DataGridView grid = (DataGridView)dialog.Controls["holidaysDataGridView"];
-					// Mono's grid fails on a row added beside its new-row line.
-					grid.AllowUserToAddRows = false;
-					((BindingList<MyHoliday>)grid.DataSource).Add(new MyHoliday { Text = "יום הולדת", Date = new DateTime(1990, 5, 15) });
+					grid.Rows.Add("יום הולדת", "1990-05-15");
 					((Button)dialog.Controls["okButton"]).PerformClick();
 				});
 				OnDay(Ui.Texts(form), "יום הולדת", "כ' אייר");
@@ -268,6 +266,34 @@ namespace MakeCalendar.Tests
 			MyHolidayList.Holidays.Clear();
 			MyHolidayList.Save();
 			MyHolidayList.ConvertToHolidays();
+		}
+
+		[Fact]
+		public void EventsDialogRefusesADateThatCannotBeRead()
+		{
+			MyHolidayList.Holidays.Clear();
+			using (MainForm form = new MainForm())
+			{
+				Form events = null;
+				// The buttons are pressed from the window's queue, so that the message box that OK
+				// opens is answered in turn.
+				var seen = Ui.WithDialogs(() => Ui.Click(form, "toolMyEvent"), dialog =>
+				{
+					if (events == null)
+					{
+						events = dialog;
+						((DataGridView)dialog.Controls["holidaysDataGridView"]).Rows.Add("יום הולדת", "abc");
+						dialog.BeginInvoke((Action)(() => ((Button)dialog.Controls["okButton"]).PerformClick()));
+					}
+					else
+					{
+						Ui.Press("OK")(dialog);
+						events.BeginInvoke((Action)(() => ((Button)events.Controls["cancelButton"]).PerformClick()));
+					}
+				});
+				Assert.Equal(new[] { "אירועים", "הוקלדו נתונים שגויים בטבלה" }, seen);
+			}
+			Assert.Empty(MyHolidayList.Holidays);
 		}
 	}
 }

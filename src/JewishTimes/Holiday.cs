@@ -18,7 +18,7 @@ namespace JewishTimes
 		/// </summary>
 		public int Shift;
 
-		static Holiday Add(int month, int day, string name, int days = 1, int shift = 0)
+		static Holiday Create(int month, int day, string name, int days = 1, int shift = 0)
 		{
 			return new Holiday { Month = month, Day = day - 1, Name = name, Days = days, Shift = shift };
 		}
@@ -29,26 +29,26 @@ namespace JewishTimes
 		/// </summary>
 		public static List<Holiday> All = new List<Holiday>
 		{
-			Add(HebrewDate.Tishrei, 1, "ראש השנה", 2),
-			Add(HebrewDate.Tishrei, 3, "צום גדליה", 1, 1),
-			Add(HebrewDate.Tishrei, 10, "יום כיפור"),
-			Add(HebrewDate.Tishrei, 15, "סוכות"),
-			Add(HebrewDate.Tishrei, 16, "חול המועד סוכות", 5),
-			Add(HebrewDate.Tishrei, 21, "הושענא רבה"),
-			Add(HebrewDate.Tishrei, 22, "שמחת תורה"),
-			Add(HebrewDate.Kislev, 25, "חנוכה", 8),
-			Add(HebrewDate.Tevet, 10, "עשרה בטבת"),
-			Add(HebrewDate.Shevat, 15, "ט\"ו בשבט"),
-			Add(HebrewDate.Adar, 13, "תענית אסתר", 1, -2),
-			Add(HebrewDate.Adar, 14, "פורים"),
-			Add(HebrewDate.Adar, 15, "שושן פורים"),
-			Add(HebrewDate.Nisan, 15, "פסח"),
-			Add(HebrewDate.Nisan, 16, "חול המועד פסח", 5),
-			Add(HebrewDate.Nisan, 21, "שביעי של פסח"),
-			Add(HebrewDate.Iyar, 18, "ל\"ג בעומר"),
-			Add(HebrewDate.Sivan, 6, "שבועות"),
-			Add(HebrewDate.Tammuz, 17, "שבעה עשר בתמוז", 1, 1),
-			Add(HebrewDate.Av, 9, "תשעה באב", 1, 1),
+			Create(HebrewDate.Tishrei, 1, "ראש השנה", 2),
+			Create(HebrewDate.Tishrei, 3, "צום גדליה", 1, 1),
+			Create(HebrewDate.Tishrei, 10, "יום כיפור"),
+			Create(HebrewDate.Tishrei, 15, "סוכות"),
+			Create(HebrewDate.Tishrei, 16, "חול המועד סוכות", 5),
+			Create(HebrewDate.Tishrei, 21, "הושענא רבה"),
+			Create(HebrewDate.Tishrei, 22, "שמחת תורה"),
+			Create(HebrewDate.Kislev, 25, "חנוכה", 8),
+			Create(HebrewDate.Tevet, 10, "עשרה בטבת"),
+			Create(HebrewDate.Shevat, 15, "ט\"ו בשבט"),
+			Create(HebrewDate.Adar, 13, "תענית אסתר", 1, -2),
+			Create(HebrewDate.Adar, 14, "פורים"),
+			Create(HebrewDate.Adar, 15, "שושן פורים"),
+			Create(HebrewDate.Nisan, 15, "פסח"),
+			Create(HebrewDate.Nisan, 16, "חול המועד פסח", 5),
+			Create(HebrewDate.Nisan, 21, "שביעי של פסח"),
+			Create(HebrewDate.Iyar, 18, "ל\"ג בעומר"),
+			Create(HebrewDate.Sivan, 6, "שבועות"),
+			Create(HebrewDate.Tammuz, 17, "שבעה עשר בתמוז", 1, 1),
+			Create(HebrewDate.Av, 9, "תשעה באב", 1, 1),
 		};
 
 		/// <summary>
