@@ -48,6 +48,7 @@ namespace MakeCalendar.Tests
 				ToolStrip strip = form.Controls.OfType<ToolStrip>().Single();
 				Assert.Equal(14, strip.Items.OfType<ToolStripButton>().Count(b => b.Image != null));
 				Panel panel = form.Controls.OfType<Panel>().Single();
+				Assert.Equal(new Rectangle(0, strip.Height, form.ClientSize.Width, form.ClientSize.Height - strip.Height), panel.Bounds);
 				using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
 				{
 					panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
