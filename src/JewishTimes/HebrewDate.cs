@@ -270,10 +270,11 @@ namespace JewishTimes
 				if (day.DayOfWeek != DayOfWeek.Saturday || IsFestival(day))
 					return string.Empty;
 				int year = Year;
-				if (day < CycleStart(year))
-					year--;
+				DateTime start = CycleStart(year);
+				if (day < start)
+					start = CycleStart(--year);
 				List<string> readings = Readings(year);
-				int index = FreeShabbatot(CycleStart(year), day);
+				int index = FreeShabbatot(start, day);
 				return index < readings.Count ? readings[index] : string.Empty;
 			}
 		}
