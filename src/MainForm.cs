@@ -191,7 +191,7 @@ namespace MakeCalendar
             Element element = Element.Titles.Find(x => x.ID == Element.Elements.days);
             for (int i = 0; i < 7; i++)
             {
-                rectangle = new Rectangle(X((i + 1) * w, ag.Width), blankHeight, w, heightTitles);
+                rectangle = new Rectangle(X(i * w, ag.Width - w), blankHeight, w, heightTitles);
                 element.Draw(ag, daysNames[i], rectangle);
             }
             #endregion

@@ -40,6 +40,8 @@ namespace MakeCalendar
 			{
 				HebrewDate first = new HebrewDate { Gregorian = FirstDay };
 				HebrewDate last = new HebrewDate { Gregorian = FirstDay.AddMonths(1).AddDays(-1) };
+				if (first.Year == last.Year && first.Month == last.Month)
+					return last.ToString("MMMM yyyy");
 				if (first.Year != last.Year)
 					return first.ToString("MMMM yyyy") + " - " + last.ToString("MMMM yyyy");
 				return first.ToString("MMMM") + " - " + last.ToString("MMMM yyyy");

@@ -33,6 +33,13 @@ namespace MakeCalendar.Tests
 				Assert.True(X(ltr, "ראשון") < X(ltr, "שבת"));
 				// Tuesday the 1st and Wednesday the 2nd, one column apart either way.
 				Assert.Equal(X(rtl, "1") - X(rtl, "2"), X(ltr, "2") - X(ltr, "1"));
+				// Each day name stands over its weekday's cells: Sunday the 6th, Saturday the 5th.
+				int w = X(ltr, "2") - X(ltr, "1");
+				foreach (var texts in new[] { rtl, ltr })
+				{
+					Assert.Equal(X(texts, "6") / w, X(texts, "ראשון") / w);
+					Assert.Equal(X(texts, "5") / w, X(texts, "שבת") / w);
+				}
 			}
 		}
 
@@ -71,6 +78,8 @@ namespace MakeCalendar.Tests
 		{
 			Assert.Equal("כסלו - טבת תשע\"ו", new SelectedMonth("2015", "12", "", "").GHTitle);
 			Assert.Equal("אלול תשע\"ה - תשרי תשע\"ו", new SelectedMonth("2015", "9", "", "").GHTitle);
+			// November 2027 lies wholly in Cheshvan 5788.
+			Assert.Equal("חשון תשפ\"ח", new SelectedMonth("2027", "11", "", "").GHTitle);
 			SelectedMonth nisan = new SelectedMonth("", "", "5776", "7");
 			Assert.True(nisan.Hebrew);
 			Assert.Equal(new DateTime(2016, 4, 9), nisan.FirstDay);
