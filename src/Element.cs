@@ -253,24 +253,24 @@ namespace MakeCalendar
 		}
 
 		/// <summary>
-		/// Loading is all or nothing: if any file is missing or unreadable, all four lists are
-		/// cleared, so they are rebuilt from defaults together.
+		/// Loading is all or nothing: if any file is missing or unreadable, no list is changed, so
+		/// the lists already in memory stay and the getters build defaults for the others.
 		/// </summary>
 		public static void Load()
 		{
 			try
 			{
-				regularDays = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(rPath));
-				saturDays = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(sPath));
-				titles = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(tPath));
-				friday = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(fPath));
+				List<Element> r = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(rPath));
+				List<Element> s = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(sPath));
+				List<Element> t = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(tPath));
+				List<Element> f = (List<Element>)Serializer.Create(typeof(List<Element>), File.ReadAllText(fPath));
+				regularDays = r;
+				saturDays = s;
+				titles = t;
+				friday = f;
 			}
 			catch
 			{
-				regularDays = null;
-				saturDays = null;
-				titles = null;
-				friday = null;
 			}
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -230,12 +231,15 @@ namespace MakeCalendar.Tests
 		[Fact]
 		public void PositionsDialogKeepsTheElementsWithTheirPlaces()
 		{
+			// A new installation: no saved layout files.
+			Element.Reset();
 			using (MainForm form = Ui.ShowMonth(2015, 12))
 				Ui.WithDialogs(() => Ui.Click(form, "locationStripButton"), dialog =>
 				{
-					// The grid edits the list it shows, first the weekdays'.
-					Assert.Same(Element.RegularDays, ((DataGridView)dialog.Controls["dimGridView"]).DataSource);
-					Element.RegularDays[0].X = 0.5;
+					// The main window draws while the dialog is open; the grid edits the list it
+					// shows, first the weekdays'.
+					Ui.Texts(form);
+					((List<Element>)((DataGridView)dialog.Controls["dimGridView"]).DataSource)[0].X = 0.5;
 					((Button)dialog.Controls["okButton"]).PerformClick();
 				});
 			Element.Load();
