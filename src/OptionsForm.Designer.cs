@@ -68,6 +68,7 @@ namespace MakeCalendar
             0,
             0});
 			this.widthUpDown.Name = "widthUpDown";
+			this.widthUpDown.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.widthUpDown.Size = new System.Drawing.Size(100, 20);
 			this.widthUpDown.TabIndex = 1;
 			// 
@@ -88,6 +89,7 @@ namespace MakeCalendar
             0,
             0});
 			this.heightUpDown.Name = "heightUpDown";
+			this.heightUpDown.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.heightUpDown.Size = new System.Drawing.Size(100, 20);
 			this.heightUpDown.TabIndex = 3;
 			// 
