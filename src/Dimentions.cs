@@ -13,8 +13,8 @@ namespace MakeCalendar
 		public Dimentions()
 		{
 			InitializeComponent();
-			typeComboBox.SelectedIndex = 0;
 			dimGridView.AutoGenerateColumns = false;
+			typeComboBox.SelectedIndex = 0;
 			dimGridView.DataSource = Element.RegularDays;
 		}
 

@@ -47,7 +47,7 @@ namespace MakeCalendar
 			FliMask = 0x0000103F
 		}
 
-		const byte GCPCLASS_PREBOUNDRTL = 0x80;
+		const byte GCPCLASS_PREBOUNDRTL = 0x40;
 		const byte GCPCLASS_POSTBOUNDRTL = 0x10;
 
 		[DllImport("gdi32.dll", SetLastError = true, CharSet = CharSet.Auto)]
@@ -95,6 +95,8 @@ namespace MakeCalendar
 			if (ret == 0)
 			{
 				int err = Marshal.GetLastWin32Error();
+				hcls.Free();
+				throw new System.ComponentModel.Win32Exception(err);
 			}
 			hcls.Free();
 			// The result is whatever the call left in OutString.

@@ -64,6 +64,7 @@ namespace MakeCalendar
 			}
 			catch (Exception e)
 			{
+				style.Dispose();
 				MessageBox.Show(string.Format("הוגדרו פרטים לא נכונים ל'{0}\r\nנא לתקן את הפרטים בתיבת עריכת סגנונות'\r\nפרטים טכניים:\r\n{1}", name, e.Message));
 			}
 
@@ -96,6 +97,7 @@ namespace MakeCalendar
 				r = new System.Drawing.Rectangle(x - width, y, width, 100);
 			}
 			graphics.DrawString(s, styles[style].Font, styles[style].Brush, r, f);
+			f.Dispose();
 		}
 
 		public void FillRectangle(System.Drawing.Rectangle rect, string style)

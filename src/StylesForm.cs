@@ -31,6 +31,9 @@ namespace MakeCalendar
         /// </summary>
         private void stylesDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header's text comes with row index -1.
+            if (e.RowIndex < 0)
+                return;
             DataGridViewRow row = stylesDataGridView.Rows[e.RowIndex];
             int colIndex = e.ColumnIndex;
 

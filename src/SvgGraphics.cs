@@ -73,21 +73,27 @@ namespace MakeCalendar
         public void AddStyle(string name, Font font, Pen pen, Brush brush)
         {            
             StringBuilder style = new StringBuilder();
-            style.AppendFormat(".{0} {", name);
+            style.AppendFormat(".{0} {{", name);
             if (font != null)
             {
-                style.AppendFormat("font-family: '{0}'; font-size:{1}; font-weight:{2};",
-                    font.FontFamily, font.Size, font.Bold ? "bold" : "normal");
+                style.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "font-family: '{0}'; font-size:{1}; font-weight:{2};",
+                    font.FontFamily.Name, font.Size, font.Bold ? "bold" : "normal");
+                fontHeights.Add(name, (int)font.Size);
             }
             if (pen != null)
             {
-                style.AppendFormat("stroke:{0};stroke-width:{0};", pen.Color.ToString(), pen.Width);
+                style.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "stroke:{0};stroke-width:{1};", ColorTranslator.ToHtml(pen.Color), pen.Width);
             }
             if (brush != null)
             {
-                style.AppendFormat("fill: {0}", brush.ToString());
+                // A CSS fill is one colour, so only a solid brush can be written.
+                style.AppendFormat("fill: {0}", ColorTranslator.ToHtml(((SolidBrush)brush).Color));
             }
             style.AppendLine("}");
+
+            styles.Append(style);
+
+            groups.Add(name, new StringBuilder());
         }
 
         /// <summary>
@@ -114,7 +120,7 @@ namespace MakeCalendar
             }
             if (Bold) sb.Append("font-weight:bold; ");
             if (strokeColor != string.Empty) sb.AppendFormat("stroke:{0}; ", strokeColor);
-            if (strokeWidth != 0) sb.AppendFormat("stroke-width:{0}; ", strokeWidth.ToString());
+            if (strokeWidth != 0) sb.AppendFormat("stroke-width:{0}; ", strokeWidth.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (fillColor != string.Empty) sb.AppendFormat("fill:{0}; ", fillColor);
             sb.Append("}");
 
@@ -135,7 +141,7 @@ namespace MakeCalendar
             // y=100 and size 10 the text goes at y=114.
             y += fontHeights[style];
             groups[style].AppendFormat("<text id='T{0}' class='{1}' x='{2}' y='{3}' text-anchor='{4}'>{5}</text>\r\n",
-                nextId++, style, x, y, align == StringAlignment.Near ? "end" : "begin" , s);
+                nextId++, style, x, y, align == StringAlignment.Near ? "end" : "start" , System.Security.SecurityElement.Escape(s));
         }
 
         public void FillRectangle(Rectangle rect, string style)

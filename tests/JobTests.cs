@@ -103,6 +103,8 @@ namespace MakeCalendar.Tests
 			}
 			var texts = XDocument.Load(path).Descendants().Where(e => e.Name.LocalName == "text").ToList();
 			Assert.True(Has(texts, " 2015 דצמבר "));
+			// The Gregorian caption stands left of its place, so it begins there.
+			Assert.Equal("start", texts.Single(t => t.Value == " 2015 דצמבר ").Attribute("text-anchor").Value);
 			Assert.True(Has(texts, "כסלו - טבת תשע\"ו"));
 			Assert.True(Has(texts, "שבת"));
 			Assert.True(Has(texts, "31"));
@@ -259,15 +261,15 @@ namespace MakeCalendar.Tests
 				Ui.WithDialogs(() => Ui.Click(form, "toolMyEvent"), dialog =>
 				{
 					DataGridView grid = (DataGridView)dialog.Controls["holidaysDataGridView"];
-					grid.Rows.Add("יום הולדת", "1990-05-15");
+					grid.Rows.Add("יום הולדת לאבא & אמא", "1990-05-15");
 					((Button)dialog.Controls["okButton"]).PerformClick();
 				});
-				OnDay(Ui.Texts(form), "יום הולדת", "כ' אייר");
+				OnDay(Ui.Texts(form), "יום הולדת לאבא & אמא", "כ' אייר");
 			}
 			// After a restart, on 20 Iyar of the next year too.
 			MyHolidayList.Holidays.Clear();
 			using (MainForm restarted = Ui.ShowMonth(2017, 5))
-				OnDay(Ui.Texts(restarted), "יום הולדת", "כ' אייר");
+				OnDay(Ui.Texts(restarted), "יום הולדת לאבא & אמא", "כ' אייר");
 			MyHolidayList.Holidays.Clear();
 			MyHolidayList.Save();
 			MyHolidayList.ConvertToHolidays();
