@@ -92,13 +92,12 @@ namespace MakeCalendar
 			// back in display order.
 			GcpFlags flags = GcpFlags.ReOrder | GcpFlags.ClassIn;
 			int ret = GetCharacterPlacementW(hdc, s, nCount, 0, ref r, flags);
+			hcls.Free();
 			if (ret == 0)
 			{
 				int err = Marshal.GetLastWin32Error();
-				hcls.Free();
 				throw new System.ComponentModel.Win32Exception(err);
 			}
-			hcls.Free();
 			// The result is whatever the call left in OutString.
 			return r.OutString;
 		}
