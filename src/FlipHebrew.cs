@@ -8,7 +8,7 @@ namespace MakeCalendar
 	public class FlipHebrew
 	{
 		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-		public struct GpcResults
+		public struct GcpResults
 		{
 			public int StructSize;
 			[MarshalAs(UnmanagedType.LPTStr)]
@@ -51,7 +51,7 @@ namespace MakeCalendar
 		const byte GCPCLASS_POSTBOUNDRTL = 0x10;
 
 		[DllImport("gdi32.dll", SetLastError = true, CharSet = CharSet.Auto)]
-		public static extern int GetCharacterPlacementW(IntPtr dev, string text, int count, int max, [In, Out]ref GpcResults results, GcpFlags flags);
+		public static extern int GetCharacterPlacementW(IntPtr dev, string text, int count, int max, [In, Out]ref GcpResults results, GcpFlags flags);
 
 		[DllImport("gdi32.dll", ExactSpelling = true)]
 		public static extern GcpFlags GetFontLanguageInfo(IntPtr dev);
@@ -69,7 +69,7 @@ namespace MakeCalendar
 		static IntPtr hdc = GetDCEx(GetDesktopWindow(), IntPtr.Zero, 0x403);
 		public static string Swap(string s)
 		{
-			GpcResults r = new GpcResults();
+			GcpResults r = new GcpResults();
 			int nCount = s.Length;
 			// One class byte per character plus slack. Zero leaves a character's class to the
 			// system. The first byte adds the RTL boundary flags so the run is treated as
@@ -78,7 +78,7 @@ namespace MakeCalendar
 			for (int i = 0; i < nCount + 3; i++)
 				cls[i] = 0;
 
-			r.StructSize = Marshal.SizeOf(typeof(GpcResults));
+			r.StructSize = Marshal.SizeOf(typeof(GcpResults));
 			r.OutString = s;
 			r.GlyphCount = nCount;
 			cls[0] = (byte)(GCPCLASS_PREBOUNDRTL | GCPCLASS_POSTBOUNDRTL);
