@@ -18,7 +18,7 @@ namespace MakeCalendar
 			dimGridView.DataSource = Element.RegularDays;
 		}
 
-		void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		void typeComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			switch (typeComboBox.SelectedIndex)
 			{
@@ -67,7 +67,7 @@ namespace MakeCalendar
 				Element.Reset();
 				// Reset nulled the lists, so this re-reads the property for the chosen tab to
 				// rebind the grid to a new list.
-				comboBox1_SelectedIndexChanged(null, null);
+				typeComboBox_SelectedIndexChanged(null, null);
 			}
 		}
 

@@ -211,14 +211,14 @@ namespace MakeCalendar
             // column.
             cell.Date = sm.FirstDay;
             rectangle = new Rectangle(X(w * cell.Date.DayOfWeek.GetHashCode(), ag.Width - w), top, w, h);
-            int monthOpinion = hebrewDate.Month;
+            int shownHebrewMonth = hebrewDate.Month;
             // In Hebrew-month mode the loop runs until the Hebrew month changes. Otherwise it runs
             // until the Gregorian month changes. The Hebrew date is refreshed before each cell, so
             // the break catches the first day of the next month before it is drawn.
-            while (hebrewMonth ? (hebrewDate.Month == monthOpinion) : cell.Date.Month == date.Month)
+            while (hebrewMonth ? (hebrewDate.Month == shownHebrewMonth) : cell.Date.Month == date.Month)
             {
                 hebrewDate.Gregorian = cell.Date;
-                if (hebrewMonth && hebrewDate.Month != monthOpinion)
+                if (hebrewMonth && hebrewDate.Month != shownHebrewMonth)
                     break;
                 cell.Draw(ag, rectangle);
                 // Saturday ends a week: the next cell goes to the first column of the next row.
@@ -521,7 +521,7 @@ namespace MakeCalendar
 
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void toolMyEvent_Click(object sender, EventArgs e)
         {
             holidaysForm frm = new holidaysForm();
             if (frm.ShowDialog() == DialogResult.OK)
@@ -751,7 +751,7 @@ namespace MakeCalendar
             this.toolMyEvent.Size = new System.Drawing.Size(50, 51);
             this.toolMyEvent.Text = "אירועים";
             this.toolMyEvent.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolMyEvent.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.toolMyEvent.Click += new System.EventHandler(this.toolMyEvent_Click);
             // 
             // MainForm
             // 
