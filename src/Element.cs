@@ -101,7 +101,7 @@ namespace MakeCalendar
 			g.DrawString(value, x, y, this.Style, Alignment);
 		}
 
-		#region creatualization
+		#region creation
 		static void Add(List<Element> type, Elements id, string desc, StringAlignment align, double x, double y, string style)
 		{
 			type.Add(new Element { ID = id, description = desc, Alignment = align, X = x, Y = y, Style = style });

@@ -87,14 +87,13 @@ namespace MakeCalendar
 			var f = new System.Drawing.StringFormat();
 			f.Alignment = align;
 			f.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft;
-			var width = this.Width;
 			if (align == System.Drawing.StringAlignment.Far)
 			{
-				r = new System.Drawing.Rectangle(x, y, width, 100);
+				r = new System.Drawing.Rectangle(x, y, Width, 100);
 			}
 			else
 			{
-				r = new System.Drawing.Rectangle(x - width, y, width, 100);
+				r = new System.Drawing.Rectangle(x - Width, y, Width, 100);
 			}
 			graphics.DrawString(s, styles[style].Font, styles[style].Brush, r, f);
 			f.Dispose();

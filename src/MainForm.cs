@@ -73,7 +73,7 @@ namespace MakeCalendar
             base.Dispose(disposing);
         }
         #endregion
-        #region GetSize
+        #region SetSize
         /// <summary>
         /// Sizes the panel from "tableWidth"/"tableHeight". A missing, zero or negative value in
         /// either one makes both 0, and 0 means fill the client area below the toolbar. A fixed
@@ -271,8 +271,7 @@ namespace MakeCalendar
                 calendarPanel.Top = toolStrip1.Height;
                 Refresh();
             }
-            calendarPanel.Left =
-                calendarPanel.Left = (ClientSize.Width - calendarPanel.Width) / 2;
+            calendarPanel.Left = (ClientSize.Width - calendarPanel.Width) / 2;
         }
         #endregion
         #region Buttons
